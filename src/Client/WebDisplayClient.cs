@@ -18,7 +18,7 @@ namespace Torvitro.Hms.WebDisplay.Client
         }
 
 
-        public void Payment(string workstation, PaymentEvent paymentEvent)
+        public bool Payment(string workstation, PaymentEvent paymentEvent)
         {
             var request = new RestRequest("/Display/Payment", Method.POST);
             request.AddQueryParameter("workstation", workstation);
@@ -26,18 +26,18 @@ namespace Torvitro.Hms.WebDisplay.Client
 
             // Execute is synchronous, so the caller blocks until the service answers or the
             // request fails.
-            var response = _client.Execute(request);
+            return _client.Execute(request).IsSuccessful;
  
 
         }
 
-        public void Cleanup(string workstation, CleanupDisplay cleanupEvent)
+        public bool Cleanup(string workstation, CleanupDisplay cleanupEvent)
         {
             var request = new RestRequest("/Display/Cleanup", Method.POST);
             request.AddQueryParameter("workstation", workstation);
             request.AddJsonBody(cleanupEvent);
 
-            var response = _client.Execute(request);
+            return _client.Execute(request).IsSuccessful;
         }
     }
 }
