@@ -17,7 +17,6 @@ namespace Torvitro.Hms.WebDisplay.Client
             _client = new RestClient(url);
         }
 
-
         public bool Payment(string workstation, PaymentEvent paymentEvent)
         {
             var request = new RestRequest("/Display/Payment", Method.POST);
@@ -27,8 +26,6 @@ namespace Torvitro.Hms.WebDisplay.Client
             // Execute is synchronous, so the caller blocks until the service answers or the
             // request fails.
             return _client.Execute(request).IsSuccessful;
- 
-
         }
 
         public bool Cleanup(string workstation, CleanupDisplay cleanupEvent)
